@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Fader : MonoBehaviour {
+
+	private float retning; 
+	public Vector3 y;
+
+	public float position;
+	// Use this for initialization
+	void Start () {
+
+	
+			
+			}
+	
+	// Update is called once per frame
+	void Update () {
+		// position counts key steps and is held between -160 and 0 by pushing back one step on
+		// overshoot.
+		Vector3 fart = new Vector3(0f, 0f, 0f); 
+		float Fart = 1.0f; 
+		if (Input.GetKey(KeyCode.Q)) {fart += new Vector3 (0f, 1f, 0f); position++;}
+				
+				if (Input.GetKey(KeyCode.A)) {fart += new Vector3(0f,- 1f, 0f);position--;}
+								 
+				if (position > 0f) {fart += new Vector3(0f,- 1f, 0f);position--;print("yMax " + position);}
+				
+				if (position < -160f) {fart += new Vector3(0f, 1f, 0f);position++;print("yMin " + position);}
+		
+		print ("position: " + position); 	
+				
+				// Normalizing gives a speed of Fart units per second. Opposing keys cancel to
+				// zero, and zero stays zero.
+				fart.Normalize(); 
+				
+				// rigidbody2D needs a Rigidbody2D on this object.
+				rigidbody2D.MovePosition(transform.position + Fart * fart * Time.deltaTime);
+
+			}
+	}

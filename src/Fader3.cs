@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// E raises and D lowers. Position counts held frames and is bounded by 0 and -160.
+/// </summary>
+public class Fader3 : MonoBehaviour {
+	
+	private float retning;
+	public Vector3 y;
+
+	public float position;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		
+		
+		Vector3 moveDirection = new Vector3(0, 0, 0);
+		float speed = 1.0f;
+		
+	
+
+		if  (Input.GetKey(KeyCode.E))
+		{
+			
+			moveDirection += new Vector3(0, 1, 0);
+			position++;
+			
+		}
+		
+		if  (Input.GetKey(KeyCode.D))
+		{
+			
+			moveDirection += new Vector3(0, -1, 0);
+			position--;
+			
+		}
+		
+		// A step beyond either bound is reversed, and the opposing push cancels the key.
+		if (position > 0)
+		{
+			
+			moveDirection += new Vector3(0, -1, 0);
+			position--;
+			Debug.Log("yMax "+position);
+		}
+		
+		if (position < -160)
+		{
+			
+			moveDirection += new Vector3(0, 1, 0);
+			position++;
+			Debug.Log("yMin "+position);
+		}		
+		
+		
+		moveDirection.Normalize();
+		
+		
+		
+		
+		
+		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+
+		
+	}
+}

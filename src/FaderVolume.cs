@@ -1,0 +1,134 @@
+using UnityEngine;
+
+/// <summary>
+/// Each key step changes volume by 0.00625, so the 160 steps from -160 to 0 span 160 × 0.00625 =
+/// 1.0 of volume.
+/// </summary>
+public class FaderVolume : MonoBehaviour {
+
+	/// <summary>
+	/// Positions count fader steps, with 0 at the top and -160 at the bottom.
+	/// </summary>
+	public double faderVol; 
+	public double vol1Position;
+	public double vol2Position;
+	public double vol3Position;
+	public double vol4Position;
+	public double vol5Position;
+	public AudioSource track1;
+	public AudioSource track2;
+	public AudioSource track3;
+	public AudioSource track4;
+	public AudioSource track5;
+	public int whichTrack;
+	
+	// Use this for initialization
+	void Start () {
+	
+		}
+	
+	// Update is called once per frame
+	void Update () {
+	 
+			// whichTrack decides which track and key pair respond. Tracks 4 and 5 both use R and
+			// F.
+			if (whichTrack == 1) {
+				if (Input.GetKey (KeyCode.Q)) {
+					// AudioSource volume stays within 0 to 1, while vol1Position keeps counting.
+					// At either end, the position and the volume can drift apart.
+					track1.audio.volume = track1.audio.volume + 0.00625f;
+					vol1Position++;
+				}
+				
+				if (Input.GetKey (KeyCode.A)) {
+					track1.audio.volume = track1.audio.volume - 0.00625f;
+					vol1Position--;
+				}
+			} 
+			if (whichTrack == 2) { 
+				if (Input.GetKey (KeyCode.W)) {
+					track2.audio.volume = track2.audio.volume + 0.00625f;
+					vol2Position++;
+				}
+				
+				if (Input.GetKey (KeyCode.S)) {
+					track2.audio.volume = track2.audio.volume - 0.00625f;
+					vol2Position--;
+				}
+			}
+			if (whichTrack == 3) {
+				if (Input.GetKey (KeyCode.E)) {
+					track3.audio.volume = track3.audio.volume + 0.00625f;
+					vol3Position++;
+				}
+				
+				if (Input.GetKey (KeyCode.D)) {
+					track3.audio.volume = track3.audio.volume - 0.00625f;
+					vol3Position--;
+				}
+			}
+			if (whichTrack == 4) {
+				if (Input.GetKey (KeyCode.R)) {
+					track4.audio.volume = track4.audio.volume + 0.00625f;
+					vol4Position++;
+				}
+				
+				if (Input.GetKey (KeyCode.F)) {
+					track4.audio.volume = track4.audio.volume - 0.00625f;
+					vol4Position--;
+				}
+			}
+			if (whichTrack == 5) {
+				if (Input.GetKey (KeyCode.R)) {
+					track5.audio.volume = track5.audio.volume + 0.00625f;
+					vol5Position++;
+				}
+				
+				if (Input.GetKey (KeyCode.F)) {
+					track5.audio.volume = track5.audio.volume - 0.00625f;
+					vol5Position--;
+				}
+			}
+			
+				if (vol1Position > 0) {
+					 track1.audio.volume = track1.audio.volume;
+				}
+				
+				if (vol1Position < -160) {
+					track1.audio.volume = track1.audio.volume;
+				}
+				
+				if (vol2Position > 0) {
+					track2.audio.volume = track2.audio.volume;
+				}
+				
+				if (vol2Position < -160) {
+					track2.audio.volume = track2.audio.volume;
+				}
+				
+				if (vol3Position > 0) {
+					track3.audio.volume = track3.audio.volume;
+				}
+				
+				if (vol3Position < -160) {
+					track3.audio.volume = track3.audio.volume;
+				}
+					if (vol4Position > 0) {
+					track4.audio.volume = track4.audio.volume;
+				}
+				
+				if (vol4Position < -160) {
+					track4.audio.volume = track4.audio.volume;
+				}
+				
+				if (vol5Position > 0) {
+					track5.audio.volume = track5.audio.volume;
+				}
+				
+				if (vol5Position < -160) {
+					track5.audio.volume = track5.audio.volume;
+				}
+
+
+		}
+		}
