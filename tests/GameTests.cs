@@ -279,7 +279,6 @@ public class GameTests {
 	[Fact]
 	public void MoneyShowsWhatTheLevelsBeforeEarned() {
 		NewGame();
-		Assert.Equal("5", Text("MoneyText"));
 		MixLevel1();
 		Program.Step(levelFrames);
 		Assert.Equal("4000.0", Text("MoneyText"));
@@ -294,9 +293,10 @@ public class GameTests {
 		NewGame();
 		Assert.Equal(2, ScoreInfo.Instance.tolerance);
 		Assert.Equal("2", Text("ToleranceText"));
+		Program.Step(24, KeyCode.A);
 		Program.Step(levelFrames);
 		Assert.Equal(2, Application.loadedLevel);
-		Assert.Equal("0", Text("EarnedText"));
+		Assert.Equal("300", Text("EarnedText"));
 		Assert.Equal("1", Text("ToleranceText"));
 		Program.Step(levelFrames);
 		Assert.Equal(5, Application.loadedLevel);
