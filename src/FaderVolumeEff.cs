@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class FaderVolumeEff : MonoBehaviour {
 
-	private float vol1Position = 1;
-	private float vol2Position = 1;
-	private float vol3Position = 1;
-	private float vol4Position = 1;
-	private float vol5Position = 1;
+	private float vol1Position = 0;
+	private float vol2Position = 0;
+	private float vol3Position = 0;
+	private float vol4Position = 0;
+	private float vol5Position = 0;
 	public double faderVol; 
 	public float thisVolPosition;
 	public MusicPlanner musicPlanner;
@@ -42,7 +42,8 @@ public class FaderVolumeEff : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-			// Keys and thisVolPosition are reloaded from the per-track fields every frame.
+			// Keys and thisVolPosition are reloaded from the per-track fields every frame, and the
+			// position is stored back below. It counts steps from 0 at the top to -160 at the bottom.
 			if (whichTrack == 1) {
 					keyKodeUp = KeyCode.Q;
 					keyKodeDown = KeyCode.A;
@@ -74,30 +75,35 @@ public class FaderVolumeEff : MonoBehaviour {
 					thisVolPosition = vol5Position;
 		}
 
-			// The down key only acts while up is also held, because its check is nested here.
 			if (Input.GetKey (keyKodeUp)) {
 					// 160 steps × 0.00625 cover a volume range of 1.0.
 					if (thisVolPosition <= 0) {
 						volumen = volumen + 0.00625f;
 						thisVolPosition++;
 					}
+			}
 
-					if (Input.GetKey (keyKodeDown) && thisVolPosition >= -160) {
-							volumen = volumen - 0.00625f;
-							thisVolPosition--;
-							
-					}
-
-					if (thisVolPosition > 0) {
-							thisVolPosition--;
-							volumen = volumen - 0.00625f;
-					}
+			if (Input.GetKey (keyKodeDown) && thisVolPosition >= -160) {
+					volumen = volumen - 0.00625f;
+					thisVolPosition--;
 					
-					if (thisVolPosition < -160) {
-							thisVolPosition++;
-							volumen = volumen + 0.00625f;
-					}
-		}
+			}
+
+			if (thisVolPosition > 0) {
+					thisVolPosition--;
+					volumen = volumen - 0.00625f;
+			}
+			
+			if (thisVolPosition < -160) {
+					thisVolPosition++;
+					volumen = volumen + 0.00625f;
+			}
+
+			if (whichTrack == 1) { vol1Position = thisVolPosition; }
+			if (whichTrack == 2) { vol2Position = thisVolPosition; }
+			if (whichTrack == 3) { vol3Position = thisVolPosition; }
+			if (whichTrack == 4) { vol4Position = thisVolPosition; }
+			if (whichTrack == 5) { vol5Position = thisVolPosition; }
 
 
 			// isMuted mirrors muten as 1 or 0. GetKeyDown toggles once per press.

@@ -130,12 +130,18 @@ public class GameTests {
 	public void FaderStopsAtBothEndsAndMuteTogglesOncePerPress() {
 		NewGame();
 		FaderVolumev2 fader = Find<FaderVolumev2>("Track1");
+		GameObject eff = new GameObject("Eff");
+		eff.AddComponent<MusicPlanner>().StartPlaying(AudioSettings.dspTime);
+		eff.AddComponent<FaderVolumeEff>().whichTrack = 1;
+		AudioSource effSource = eff.GetComponent<AudioSource>();
 		Program.Step(200, KeyCode.A);
 		Program.Step(1);
 		Assert.Equal(0f, fader.vol1Position);
+		Assert.Equal(0f, effSource.volume, 4);
 		Program.Step(200, KeyCode.Q);
 		Program.Step(1);
 		Assert.Equal(1f, fader.vol1Position);
+		Assert.Equal(1f, effSource.volume, 4);
 		Program.Step(10, KeyCode.Alpha1);
 		Assert.True(fader.muten);
 		Program.Step(1);
