@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// RequireComponent guarantees the AudioSource that `audio` refers to.
+/// Each track plays on an AudioSource of its own, since a source plays one clip at a time.
 /// </summary>
 [RequireComponent (typeof(AudioSource))]
 public class MusicPlannerMulti : MonoBehaviour {
@@ -15,6 +15,7 @@ public class MusicPlannerMulti : MonoBehaviour {
 		private double timer;
 
 		public bool isPlaying; 
+		private AudioSource[] audioSources = new AudioSource[5];
 
 		public AudioClip track1;
 		public AudioClip track2;
@@ -26,18 +27,22 @@ public class MusicPlannerMulti : MonoBehaviour {
 	// Use this for initialization
 	void Start (){
 
+		for (int i = 0; i < audioSources.Length; i++) {
+			audioSources[i] = gameObject.AddComponent<AudioSource>();
+		}
+
 		// The first start is two seconds after the current dspTime.
 		nextPlay = AudioSettings.dspTime + 2;
-		audio.clip = track1;
-		audio.PlayScheduled(nextPlay);
-		audio.clip = track2;
-		audio.PlayScheduled(nextPlay);
-		audio.clip = track3;
-		audio.PlayScheduled(nextPlay);
-		audio.clip = track4;
-		audio.PlayScheduled(nextPlay);	
-		audio.clip = track5;
-		audio.PlayScheduled(nextPlay);
+		audioSources[0].clip = track1;
+		audioSources[0].PlayScheduled(nextPlay);
+		audioSources[1].clip = track2;
+		audioSources[1].PlayScheduled(nextPlay);
+		audioSources[2].clip = track3;
+		audioSources[2].PlayScheduled(nextPlay);
+		audioSources[3].clip = track4;
+		audioSources[3].PlayScheduled(nextPlay);	
+		audioSources[4].clip = track5;
+		audioSources[4].PlayScheduled(nextPlay);
 
 		isPlaying = true;
 		
@@ -50,21 +55,21 @@ public class MusicPlannerMulti : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		timer = nextPlay + clipLength;
+		// timer is the end of the current play, where the next one starts.
 		nextPlay = timer;
 		
 		if (AudioSettings.dspTime > timer) {
 
-				audio.clip = track1;
-				audio.PlayScheduled(nextPlay);
-				audio.clip = track2;
-				audio.PlayScheduled(nextPlay);
-				audio.clip = track3;
-				audio.PlayScheduled(nextPlay);
-				audio.clip = track4;
-				audio.PlayScheduled(nextPlay);	
-				audio.clip = track5;
-				audio.PlayScheduled(nextPlay);
+				audioSources[0].clip = track1;
+				audioSources[0].PlayScheduled(nextPlay);
+				audioSources[1].clip = track2;
+				audioSources[1].PlayScheduled(nextPlay);
+				audioSources[2].clip = track3;
+				audioSources[2].PlayScheduled(nextPlay);
+				audioSources[3].clip = track4;
+				audioSources[3].PlayScheduled(nextPlay);	
+				audioSources[4].clip = track5;
+				audioSources[4].PlayScheduled(nextPlay);
 		
 		timer = nextPlay + clipLength;
 		nextPlay = timer;

@@ -26,9 +26,9 @@ public class MusicSched : MonoBehaviour
             audioSources[i] = child.AddComponent<AudioSource>();
         }
  
-        // nextEventTime starts at 0, so the first segment is due one segment length after dspTime
-        // zero.
-        nextEventTime += 60f / bpm * numBeatsPerSegment;
+        // The first segment is due one segment length after the clock's time now, also when the
+        // scene is loaded again later.
+        nextEventTime = AudioSettings.dspTime + 60f / bpm * numBeatsPerSegment;
         running = true;
         
     }

@@ -22,6 +22,15 @@ public class GameTests {
 		return Find<TextMesh>(name).text;
 	}
 
+	// The clip and the start times scheduled on a source, in order.
+	static void AssertPlays(AudioSource source, AudioClip clip, params double[] times) {
+		Assert.Equal(times.Length, source.scheduled.Count);
+		for (int i = 0; i < times.Length; i++) {
+			Assert.Same(clip, source.scheduled[i].clip);
+			Assert.Equal(times[i], source.scheduled[i].time, 4);
+		}
+	}
+
 	// A new game: the title, then Space into level 1 and its first frame.
 	static void NewGame() {
 		Scenes.Load(0);
@@ -92,6 +101,17 @@ public class GameTests {
 		NewGame();
 		double start = AudioSettings.dspTime + 60.0 / 135 * 4;
 		double segment = 60.0 / 135 * 32;
+		// The five-clip planners start from the clock when they start, each clip on its own source.
+		double now = AudioSettings.dspTime + Program.frameTime;
+		MusicPlannerMulti multi = new GameObject("Multi").AddComponent<MusicPlannerMulti>();
+		MusicSched sched = new GameObject("Sched").AddComponent<MusicSched>();
+		AudioClip[] clips = { new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip() };
+		multi.track1 = clips[0];
+		multi.track2 = clips[1];
+		multi.track3 = clips[2];
+		multi.track4 = clips[3];
+		multi.track5 = clips[4];
+		sched.clips = clips;
 		for (int i = 1; i <= 5; i++) {
 			MusicPlanner planner = Find<MusicPlanner>("Track" + i);
 			Assert.Equal(start, planner.audioSources[0].scheduled[0].time, 4);
@@ -103,6 +123,12 @@ public class GameTests {
 		Assert.Equal(start + segment, first.audioSources[1].scheduled[0].time, 4);
 		Program.Step(860);
 		Assert.Equal(start + 2 * segment, first.audioSources[0].scheduled[1].time, 4);
+		AudioSource[] multiSources = multi.GetComponentsInChildren<AudioSource>();
+		AudioSource[] schedSources = sched.GetComponentsInChildren<AudioSource>();
+		for (int i = 0; i < 5; i++) {
+			AssertPlays(multiSources[i + 1], clips[i], now + 2, now + 2 + segment);
+			AssertPlays(schedSources[i + 1], clips[i], now + segment, now + 2 * segment);
+		}
 	}
 
 	[Fact]
