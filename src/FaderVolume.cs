@@ -30,12 +30,11 @@ public class FaderVolume : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	 
-			// whichTrack decides which track and key pair respond. Tracks 4 and 5 both use R and
-			// F.
+			// whichTrack decides which track and key pair respond.
 			if (whichTrack == 1) {
 				if (Input.GetKey (KeyCode.Q)) {
-					// AudioSource volume stays within 0 to 1, while vol1Position keeps counting.
-					// At either end, the position and the volume can drift apart.
+					// AudioSource volume stays within 0 to 1, and vol1Position within 0 to -160
+					// below, so the two stay together.
 					track1.audio.volume = track1.audio.volume + 0.00625f;
 					vol1Position++;
 				}
@@ -79,54 +78,54 @@ public class FaderVolume : MonoBehaviour {
 				}
 			}
 			if (whichTrack == 5) {
-				if (Input.GetKey (KeyCode.R)) {
+				if (Input.GetKey (KeyCode.T)) {
 					track5.audio.volume = track5.audio.volume + 0.00625f;
 					vol5Position++;
 				}
 				
-				if (Input.GetKey (KeyCode.F)) {
+				if (Input.GetKey (KeyCode.G)) {
 					track5.audio.volume = track5.audio.volume - 0.00625f;
 					vol5Position--;
 				}
 			}
 			
 				if (vol1Position > 0) {
-					 track1.audio.volume = track1.audio.volume;
+					 vol1Position = 0;
 				}
 				
 				if (vol1Position < -160) {
-					track1.audio.volume = track1.audio.volume;
+					vol1Position = -160;
 				}
 				
 				if (vol2Position > 0) {
-					track2.audio.volume = track2.audio.volume;
+					vol2Position = 0;
 				}
 				
 				if (vol2Position < -160) {
-					track2.audio.volume = track2.audio.volume;
+					vol2Position = -160;
 				}
 				
 				if (vol3Position > 0) {
-					track3.audio.volume = track3.audio.volume;
+					vol3Position = 0;
 				}
 				
 				if (vol3Position < -160) {
-					track3.audio.volume = track3.audio.volume;
+					vol3Position = -160;
 				}
 					if (vol4Position > 0) {
-					track4.audio.volume = track4.audio.volume;
+					vol4Position = 0;
 				}
 				
 				if (vol4Position < -160) {
-					track4.audio.volume = track4.audio.volume;
+					vol4Position = -160;
 				}
 				
 				if (vol5Position > 0) {
-					track5.audio.volume = track5.audio.volume;
+					vol5Position = 0;
 				}
 				
 				if (vol5Position < -160) {
-					track5.audio.volume = track5.audio.volume;
+					vol5Position = -160;
 				}
 
 

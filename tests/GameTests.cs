@@ -150,6 +150,11 @@ public class GameTests {
 			Program.Step(8, up[track]);
 			Assert.Equal(0.95f, Find<AudioSource>("Track" + (track + 1)).volume, 4);
 		}
+		FaderVolume older = new GameObject("Older").AddComponent<FaderVolume>();
+		older.whichTrack = 5;
+		older.track1 = older.track2 = older.track3 = older.track4 = older.track5 = new GameObject("Older track").AddComponent<AudioSource>();
+		Program.Step(16, KeyCode.G);
+		Assert.Equal(0.9f, older.track5.volume, 4);
 	}
 
 	[Fact]
