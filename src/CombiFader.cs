@@ -166,9 +166,9 @@ public class CombiFader : MonoBehaviour {
 							moveDirection.Normalize();
 							
 							
-							// The counter changes by one per frame, while the body moves speed
-							// units per second.
-							rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+							// The counter changes by one per frame, and the body by speed / 60,
+							// so the 160 steps span the same travel at any frame rate.
+							rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 
 						}
 

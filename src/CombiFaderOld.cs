@@ -160,7 +160,7 @@ public class CombiFaderOld : MonoBehaviour {
 
 		
 		// Normalize keeps a zero vector at zero, so a cancelled step never moves the body.
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 		
 		
 		

@@ -29,12 +29,12 @@ public class Fader : MonoBehaviour {
 		
 		print ("position: " + position); 	
 				
-				// Normalizing gives a speed of Fart units per second. Opposing keys cancel to
-				// zero, and zero stays zero.
+				// Normalizing gives a step of Fart / 60 units a frame, in step with position.
+				// Opposing keys cancel to zero, and zero stays zero.
 				fart.Normalize(); 
 				
 				// rigidbody2D needs a Rigidbody2D on this object.
-				rigidbody2D.MovePosition(transform.position + Fart * fart * Time.deltaTime);
+				rigidbody2D.MovePosition(transform.position + Fart / 60 * fart);
 
 			}
 	}

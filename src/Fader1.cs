@@ -64,7 +64,7 @@ public class Fader1 : MonoBehaviour {
 		
 		
 		
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 		
 }
 }

@@ -59,7 +59,7 @@ public class Fader1QA : MonoBehaviour {
 		
 		
 		
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 
 		
 	}

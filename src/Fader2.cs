@@ -61,7 +61,7 @@ public class Fader2 : MonoBehaviour {
 		
 		
 		
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 		
 	}
 }

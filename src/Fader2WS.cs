@@ -62,7 +62,7 @@ public class Fader2WS : MonoBehaviour {
 		
 		
 		
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 		
 	}
 }

@@ -65,7 +65,7 @@ public class Fader3ED : MonoBehaviour {
 		
 		
 		
-		rigidbody2D.MovePosition(transform.position + speed * moveDirection * Time.deltaTime);
+		rigidbody2D.MovePosition(transform.position + speed / 60 * moveDirection);
 		
 	}
 }

@@ -205,6 +205,10 @@ public class GameTests {
 		Program.Step(200, KeyCode.S);
 		Assert.Equal(-160f / 60, cap.position.y, 3);
 		Assert.Equal(0f, Find<Transform>("Cap1").position.y);
+		// At 30 frames a second the same 160 steps reach the same bottom.
+		NewGame();
+		for (int i = 0; i < 200; i++) Engine.Frame(1f / 30, new[] { KeyCode.S });
+		Assert.Equal(-160f / 60, Find<Transform>("Cap2").position.y, 3);
 	}
 
 	[Fact]
