@@ -52,8 +52,8 @@ public class ScoreCalculatorMulti : MonoBehaviour {
     void Update()
     {
 
-        // Fader windows are identical for whichCalc 1 and 2. For any other value the accept fields
-        // keep their last values, or stay 0 if never set.
+        // Fader windows are identical for whichCalc 1, 2 and 3. For any other value the accept
+        // fields keep their last values, or stay 0 if never set.
         if (whichCalc == 1)
         {
             scoreResult = scoreResult1;
@@ -86,7 +86,7 @@ public class ScoreCalculatorMulti : MonoBehaviour {
 
         }
 
-        if (whichCalc == 2)
+        if (whichCalc == 2 || whichCalc == 3)
         {
             scoreResult = scoreResult2;
 

@@ -167,11 +167,9 @@ public class ScoreScript : MonoBehaviour {
                 isMuted = false;
             }
 
-
-            // This is recomputed only on frames where the check above found the track muted.
-            sumAccept = accept1 + accept2 + accept3 + accept4 + accept5;
-
         }
+
+        sumAccept = accept1 + accept2 + accept3 + accept4 + accept5;
         
     }
 }

@@ -264,6 +264,26 @@ public class GameTests {
 		NewGame();
 		MixLevel1();
 		Assert.Equal(4000f, ScoreInfo.Instance.score1, 2);
+		// The same mix through the five-window scorer's third calculation, and an unmuted track in
+		// its window on the per-track scorer.
+		ScoreCalculator1 level = Find<ScoreCalculator1>("Score");
+		ScoreCalculatorMulti multi = new GameObject("Multi").AddComponent<ScoreCalculatorMulti>();
+		multi.whichCalc = 3;
+		multi.volume1 = level.volume1;
+		multi.volume2 = level.volume2;
+		multi.volume3 = level.volume3;
+		multi.volume4 = level.volume4;
+		multi.volume5 = level.volume5;
+		multi.delay = level.delay;
+		multi.reverb = level.reverb;
+		multi.compress = level.compress;
+		GameObject track = new GameObject("Scored");
+		track.AddComponent<AudioSource>().volume = 0.6f;
+		ScoreScript scored = track.AddComponent<ScoreScript>();
+		scored.whichTrack = 1;
+		Program.Step(1);
+		Assert.Equal(4000f, multi.scoreResult3, 2);
+		Assert.Equal(1, scored.sumAccept);
 		Program.Step(20, KeyCode.Alpha7);
 		Assert.Equal(2500f * 1.1f, ScoreInfo.Instance.score1, 2);
 		Program.Step(24, KeyCode.Q);
