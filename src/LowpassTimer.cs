@@ -37,6 +37,7 @@ public class LowpassTimer : MonoBehaviour {
         {
             countdown = 0;
             cutOff = 0;
+            lowPass.cutoffFrequency = cutOff;
         }
     }
 }

@@ -71,11 +71,11 @@ public class MusicPlanner : MonoBehaviour {
 			howManyPlays = howManyPlays + 1;
 		} 
 		
-		// From two bars before the final play, the cutoff drops by oneBar * 2 / 22000 ≈ 0.00016 Hz
-		// per frame.
+		// From two bars before the final play, the cutoff falls at 22000 Hz per two bars, about
+		// 6200 Hz a second.
 		if (howManyPlays == 5 && AudioSettings.dspTime > nextPlay - oneBar * 2 && lowPass.cutoffFrequency >= 0)
 		{
-			lowPass.cutoffFrequency = lowPass.cutoffFrequency - oneBarFloat * 2 / 22000;
+			lowPass.cutoffFrequency = lowPass.cutoffFrequency - 22000 / (oneBarFloat * 2) * Time.deltaTime;
 			
 		}
 

@@ -384,10 +384,26 @@ public class GameTests {
 	public void LowPassFalls35AFrameInTheLast10Seconds() {
 		NewGame();
 		AudioLowPassFilter lowPass = Find<AudioLowPassFilter>("Timer");
+		// A planner on a filter of its own fades it out over two bars once its last play is due.
+		GameObject fade = new GameObject("Fade");
+		AudioLowPassFilter fadePass = fade.AddComponent<AudioLowPassFilter>();
+		MusicPlanner planner = fade.AddComponent<MusicPlanner>();
+		planner.StartPlaying(AudioSettings.dspTime);
 		Program.Step(3105);
 		Assert.Equal(5000f, lowPass.cutoffFrequency);
 		Program.Step(10);
 		Assert.Equal(5000f - 10 * 35, lowPass.cutoffFrequency);
+		Program.Step(305);
+		Assert.Equal(5, planner.howManyPlays);
+		float cutoff = fadePass.cutoffFrequency;
+		Program.Step(1);
+		Assert.Equal(cutoff - 22000 / (60f / 135 * 4 * 2) / 60, fadePass.cutoffFrequency, 1);
+		// The low-pass timer shuts its filter when its own countdown ends.
+		LowpassTimer timer = new GameObject("Lowpass").AddComponent<LowpassTimer>();
+		Program.Step(1);
+		timer.countdown = 0.001f;
+		Program.Step(1);
+		Assert.Equal(0f, timer.lowPass.cutoffFrequency);
 	}
 
 	[Fact]
