@@ -34,7 +34,7 @@ public class DistortionKnob : MonoBehaviour {
 			}
 			
 			// Pulling the level back to 0.84 keeps the guard above true, so H can still lower it.
-			if (distortion.distortionLevel >= 0.85f) {
+			if (distortion.distortionLevel >= maxDistortion) {
 						distortion.distortionLevel = 0.84f; 
 				
 				}

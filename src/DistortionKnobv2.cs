@@ -35,7 +35,7 @@ public class DistortionKnobv2 : MonoBehaviour {
 		
 		// Dropping to 0.84 keeps the level below maxDistortion, so the guard still lets H turn it
 		// down.
-		if (distortion.distortionLevel >= 0.85f) {
+		if (distortion.distortionLevel >= maxDistortion) {
 			distortion.distortionLevel = 0.84f; 
 			
 		}

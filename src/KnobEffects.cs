@@ -36,8 +36,7 @@ public class KnobEffects : MonoBehaviour {
 	void Update () {
 		
 
-		// The literal 0.85 must match maxDistortion and the clamp below, or the knob can stick.
-		if (distortion.distortionLevel < 0.85f && distortion.distortionLevel > -0.1f) {
+		if (distortion.distortionLevel < maxDistortion && distortion.distortionLevel > -0.1f) {
 			
 			if (Input.GetKey (KeyCode.H)) 
 				distortion.distortionLevel = distortion.distortionLevel - oneKnobUnit; 
@@ -50,7 +49,7 @@ public class KnobEffects : MonoBehaviour {
 		}
 		
 		// Clamping back to 0.84 keeps the guard above passable so the knob can come down again.
-		if (distortion.distortionLevel >= 0.85f) {
+		if (distortion.distortionLevel >= maxDistortion) {
 			distortion.distortionLevel = 0.84f; 
 			
 		}
